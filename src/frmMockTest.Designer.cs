@@ -38,7 +38,7 @@ namespace SolreNex
             this.btnDownloadResult = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.txtTyping = new System.Windows.Forms.TextBox();
-            this.txtSource = new System.Windows.Forms.TextBox();
+            this.txtSource = new System.Windows.Forms.RichTextBox();
             this.lblCandidateName = new System.Windows.Forms.Label();
             this.picGARNEFENLogo = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -154,7 +154,7 @@ namespace SolreNex
             this.txtSource.Location = new System.Drawing.Point(12, 74);
             this.txtSource.Multiline = true;
             this.txtSource.Name = "txtSource";
-            this.txtSource.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtSource.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Vertical;
             this.txtSource.Size = new System.Drawing.Size(1192, 264);
             this.txtSource.TabIndex = 18;
             // 
@@ -260,7 +260,7 @@ namespace SolreNex
         private System.Windows.Forms.Button btnDownloadResult;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.TextBox txtTyping;
-        private System.Windows.Forms.TextBox txtSource;
+        private System.Windows.Forms.RichTextBox txtSource;
         private System.Windows.Forms.Label lblCandidateName;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label lblInstructions;

@@ -336,7 +336,9 @@ namespace SolreNex
 
         private void changeColorOfSourceText(int startPoint, int endPoint, Color foreColor, Color backColor)
         {
-            
+            txtSource.Select(startPoint, endPoint);
+            txtSource.SelectionColor = foreColor;
+            txtSource.SelectionBackColor = backColor;
         }
 
         private void btnSubmit_Click(object sender, EventArgs e)
