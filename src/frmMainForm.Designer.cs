@@ -72,7 +72,7 @@ namespace SolreNex
             this.cmbPassageType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPassageType.Font = new System.Drawing.Font("Calibri", 12F);
             this.cmbPassageType.FormattingEnabled = true;
-            this.cmbPassageType.Location = new System.Drawing.Point(140, 22);
+            this.cmbPassageType.Location = new System.Drawing.Point(160, 22);
             this.cmbPassageType.Name = "cmbPassageType";
             this.cmbPassageType.Size = new System.Drawing.Size(220, 32);
             this.cmbPassageType.TabIndex = 2;
@@ -83,7 +83,7 @@ namespace SolreNex
             this.lblPassage.AutoSize = true;
             this.lblPassage.BackColor = System.Drawing.Color.Transparent;
             this.lblPassage.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold);
-            this.lblPassage.Location = new System.Drawing.Point(380, 25);
+            this.lblPassage.Location = new System.Drawing.Point(400, 25);
             this.lblPassage.Name = "lblPassage";
             this.lblPassage.Size = new System.Drawing.Size(72, 24);
             this.lblPassage.TabIndex = 3;
@@ -94,7 +94,7 @@ namespace SolreNex
             this.cmbPassages.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPassages.Font = new System.Drawing.Font("Calibri", 12F);
             this.cmbPassages.FormattingEnabled = true;
-            this.cmbPassages.Location = new System.Drawing.Point(460, 22);
+            this.cmbPassages.Location = new System.Drawing.Point(500, 22);
             this.cmbPassages.Name = "cmbPassages";
             this.cmbPassages.Size = new System.Drawing.Size(200, 32);
             this.cmbPassages.TabIndex = 4;
@@ -104,7 +104,7 @@ namespace SolreNex
             // 
             this.btnNew.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnNew.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnNew.Location = new System.Drawing.Point(680, 19);
+            this.btnNew.Location = new System.Drawing.Point(720, 19);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(100, 37);
             this.btnNew.TabIndex = 5;
@@ -117,7 +117,7 @@ namespace SolreNex
             // 
             this.btnEdit.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnEdit.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnEdit.Location = new System.Drawing.Point(785, 19);
+            this.btnEdit.Location = new System.Drawing.Point(825, 19);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(100, 37);
             this.btnEdit.TabIndex = 6;
@@ -130,7 +130,7 @@ namespace SolreNex
             // 
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnSave.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnSave.Location = new System.Drawing.Point(890, 19);
+            this.btnSave.Location = new System.Drawing.Point(930, 19);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(100, 37);
             this.btnSave.TabIndex = 7;
@@ -143,7 +143,7 @@ namespace SolreNex
             // 
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnDelete.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnDelete.Location = new System.Drawing.Point(995, 19);
+            this.btnDelete.Location = new System.Drawing.Point(1035, 19);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(100, 37);
             this.btnDelete.TabIndex = 8;
@@ -156,7 +156,7 @@ namespace SolreNex
             // 
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnCancel.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnCancel.Location = new System.Drawing.Point(1100, 19);
+            this.btnCancel.Location = new System.Drawing.Point(1140, 19);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 37);
             this.btnCancel.TabIndex = 9;
@@ -217,7 +217,7 @@ namespace SolreNex
             this.grpMockTest.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold);
             this.grpMockTest.Location = new System.Drawing.Point(1228, 74);
             this.grpMockTest.Name = "grpMockTest";
-            this.grpMockTest.Size = new System.Drawing.Size(400, 300);
+            this.grpMockTest.Size = new System.Drawing.Size(420, 300);
             this.grpMockTest.TabIndex = 12;
             this.grpMockTest.TabStop = false;
             this.grpMockTest.Text = "Mock Test";
@@ -236,7 +236,7 @@ namespace SolreNex
             // txtLoginID
             // 
             this.txtLoginID.Font = new System.Drawing.Font("Calibri", 12F);
-            this.txtLoginID.Location = new System.Drawing.Point(170, 37);
+            this.txtLoginID.Location = new System.Drawing.Point(190, 37);
             this.txtLoginID.Name = "txtLoginID";
             this.txtLoginID.Size = new System.Drawing.Size(210, 32);
             this.txtLoginID.TabIndex = 1;
@@ -255,7 +255,7 @@ namespace SolreNex
             // txtCandidateName
             // 
             this.txtCandidateName.Font = new System.Drawing.Font("Calibri", 12F);
-            this.txtCandidateName.Location = new System.Drawing.Point(170, 87);
+            this.txtCandidateName.Location = new System.Drawing.Point(190, 87);
             this.txtCandidateName.Name = "txtCandidateName";
             this.txtCandidateName.Size = new System.Drawing.Size(210, 32);
             this.txtCandidateName.TabIndex = 3;
@@ -276,7 +276,7 @@ namespace SolreNex
             this.cmbCategory.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCategory.Font = new System.Drawing.Font("Calibri", 12F);
             this.cmbCategory.FormattingEnabled = true;
-            this.cmbCategory.Location = new System.Drawing.Point(170, 137);
+            this.cmbCategory.Location = new System.Drawing.Point(190, 137);
             this.cmbCategory.Name = "cmbCategory";
             this.cmbCategory.Size = new System.Drawing.Size(210, 32);
             this.cmbCategory.TabIndex = 5;
@@ -297,7 +297,7 @@ namespace SolreNex
             this.cmbLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLanguage.Font = new System.Drawing.Font("Calibri", 12F);
             this.cmbLanguage.FormattingEnabled = true;
-            this.cmbLanguage.Location = new System.Drawing.Point(170, 187);
+            this.cmbLanguage.Location = new System.Drawing.Point(190, 187);
             this.cmbLanguage.Name = "cmbLanguage";
             this.cmbLanguage.Size = new System.Drawing.Size(210, 32);
             this.cmbLanguage.TabIndex = 7;
@@ -306,7 +306,7 @@ namespace SolreNex
             // 
             this.btnMockTest.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnMockTest.Font = new System.Drawing.Font("Calibri", 12F);
-            this.btnMockTest.Location = new System.Drawing.Point(170, 240);
+            this.btnMockTest.Location = new System.Drawing.Point(190, 240);
             this.btnMockTest.Name = "btnMockTest";
             this.btnMockTest.Size = new System.Drawing.Size(210, 37);
             this.btnMockTest.TabIndex = 8;
