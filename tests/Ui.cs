@@ -20,11 +20,6 @@ namespace SolreNex.Tests
             return (T)form.GetType().GetField(name, Private).GetValue(form);
         }
 
-        public static void Set(object form, string name, object value)
-        {
-            form.GetType().GetField(name, Private).SetValue(form, value);
-        }
-
         public static object Call(object form, string handler, params object[] args)
         {
             MethodInfo method = form.GetType().GetMethod(handler, Private);
