@@ -216,6 +216,10 @@ namespace SolreNex
                     }
                 }
 
+                // Once a run has been scored, keys in the read-only typing box score nothing again.
+                if (IsExamOver)
+                    return;
+
                 // This acts as a once-per-run flag. The passage is split and its offsets are built
                 // on the first key, and ResetForm sets it back to zero.
                 if (totalWordsForTypingPractice == 0)
@@ -881,10 +885,16 @@ namespace SolreNex
                 ResetForm();
                 resetTimeSelection();
                 ResetTextBoxes();
-                // After a scored run, cancel leaves the typing box read-only.
+                // After a scored run, cancel leaves the typing box read-only. Otherwise the next
+                // run starts afresh: an empty typing box, an uncoloured passage and 10:00 left.
                 if (!IsExamOver)
                 {
                     txtTyping.ReadOnly = false;
+                    txtTyping.Clear();
+                    changeColorOfSourceText(0, txtSource.Text.Length, Color.Black, Color.White);
+                    CurrentMinuteValue = 10;
+                    CurrentSecondValue = 0;
+                    lblMinutes.Text = CurrentMinuteValue.ToString().PadLeft(2, '0') + ":" + CurrentSecondValue.ToString().PadLeft(2, '0');
                 }
             }
             catch (Exception)

@@ -100,6 +100,51 @@ namespace SolreNex.Tests
             Assert.Contains("<b>Result :</b><span style=color:green><b>Pass</b></span>", report);
         }
 
+        [Fact]
+        public void AKeyAfterTheRunEndedOnItsLastWordDoesNotScoreItAgain()
+        {
+            using (var form = ShowMockTest(Constants.mockOpenCategory))
+            {
+                Ui.Get<TextBox>(form, "txtTyping").Text = string.Join(" ", WithEachMistake.Concat(Words.Skip(100)));
+                int results = 0;
+                Ui.Dialogs(() => Ui.Key(form, Keys.Space), onDialog: dialog => results++);
+                Assert.Equal(1, results);
+                Assert.Equal("3", Constants.mockInCorrectWords);
+
+                Ui.Dialogs(() => Ui.Key(form, Keys.Space), onDialog: dialog => results++);
+                Assert.Equal(1, results);
+                Assert.Equal("3", Constants.mockInCorrectWords);
+                Assert.Equal("'qqq'", Constants.mockTypedIncorrectWords);
+            }
+        }
+
+        [Fact]
+        public void CancelStartsTheRunAgainWithTheFullTimeAndAnEmptyTypingBox()
+        {
+            using (var form = ShowMockTest(Constants.mockOpenCategory))
+            {
+                var typing = Ui.Get<TextBox>(form, "txtTyping");
+                var minutes = Ui.Get<Label>(form, "lblMinutes");
+                typing.Text = Words[0];
+                Ui.Key(form, Keys.Space);
+                for (int i = 0; i < 5; i++)
+                    Ui.Call(form, "timerTimeLeft_Tick");
+                Assert.Equal("09:55", minutes.Text);
+
+                Ui.Call(form, "btnCancel_Click");
+                Assert.Equal("", typing.Text);
+                Assert.Equal("10:00", minutes.Text);
+                Assert.Equal(Color.Black.ToArgb(), ColorOf(Ui.Get<RichTextBox>(form, "txtSource"), 0));
+
+                Ui.Key(form, Keys.W);
+                for (int i = 0; i < 3; i++)
+                    Ui.Call(form, "timerTimeLeft_Tick");
+                Assert.Equal("09:57", minutes.Text);
+                Submit(form, Words.Take(100).ToArray());
+                Assert.Equal("0 minute(s) 3 second(s) ", Constants.mockTimeTaken);
+            }
+        }
+
         static int ColorOf(RichTextBox source, int word)
         {
             source.Select(word * 20, 19);
