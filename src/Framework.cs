@@ -68,15 +68,18 @@ namespace SolreNex
                 con = new SQLiteConnection(filedb);
             }
             
-            con.Open();
-            SQLiteDataAdapter adapt = new SQLiteDataAdapter(strQuery, con);
-            // The parameter is added only when the where clause uses it.
-            if (itemno > 0)
+            using (con)
             {
-                adapt.SelectCommand.Parameters.AddWithValue("@srno", itemno);
+                con.Open();
+                SQLiteDataAdapter adapt = new SQLiteDataAdapter(strQuery, con);
+                // The parameter is added only when the where clause uses it.
+                if (itemno > 0)
+                {
+                    adapt.SelectCommand.Parameters.AddWithValue("@srno", itemno);
+                }
+                adapt.Fill(ds);
+                con.Close();
             }
-            adapt.Fill(ds);
-            con.Close();
             return ds.Tables[0];
         }
 
@@ -85,42 +88,50 @@ namespace SolreNex
         /// </summary>
         public void UpdateSingleRow(int srno, string passaage, bool isNew = false)
         {
-            SQLiteConnection con = new SQLiteConnection(customfiledb);
-            con.Open();
-            String strQuery = "";
+            using (SQLiteConnection con = new SQLiteConnection(customfiledb))
+            {
+                con.Open();
+                String strQuery = "";
 
-            if (isNew)
-            {
-                // The next srno is the current maximum plus one, or 1 on an empty table; with rows
-                // 1, 2 and 5 the new row gets 6.
-                strQuery = "INSERT INTO CustomizedPassages (srno, passages) VALUES ((SELECT ifnull(max(srno)+1, 1) FROM CustomizedPassages), @passage);";
+                if (isNew)
+                {
+                    // The next srno is the current maximum plus one, or 1 on an empty table; with rows
+                    // 1, 2 and 5 the new row gets 6.
+                    strQuery = "INSERT INTO CustomizedPassages (srno, passages) VALUES ((SELECT ifnull(max(srno)+1, 1) FROM CustomizedPassages), @passage);";
+                }
+                else
+                {
+                    strQuery = "UPDATE CustomizedPassages SET passages = @passage WHERE srno = @srno;";
+                }
+
+                using (SQLiteCommand cmd = new SQLiteCommand(strQuery, con))
+                {
+                    cmd.Parameters.AddWithValue("@passage", passaage);
+                    // Only the update statement has an @srno placeholder.
+                    if (!isNew)
+                    {
+                        cmd.Parameters.AddWithValue("@srno", srno);
+                    }
+                    // An unknown srno on update changes no rows and raises no error.
+                    cmd.ExecuteNonQuery();
+                }
+                con.Close();
             }
-            else
-            {
-                strQuery = "UPDATE CustomizedPassages SET passages = @passage WHERE srno = @srno;";
-            }
-            
-            SQLiteCommand cmd = new SQLiteCommand(strQuery, con);
-            cmd.Parameters.AddWithValue("@passage", passaage);
-            // Only the update statement has an @srno placeholder.
-            if (!isNew)
-            {
-                cmd.Parameters.AddWithValue("@srno", srno);
-            }
-            // An unknown srno on update changes no rows and raises no error.
-            cmd.ExecuteNonQuery();
-            con.Close();
         }
 
         public void DeleteSingleRow(int srno)
         {
-            SQLiteConnection con = new SQLiteConnection(customfiledb);
-            con.Open();
-            String strQuery = "DELETE FROM CustomizedPassages WHERE srno = @srno;";
-            SQLiteCommand cmd = new SQLiteCommand(strQuery, con);
-            cmd.Parameters.AddWithValue("@srno", srno);
-            cmd.ExecuteNonQuery();
-            con.Close();
+            using (SQLiteConnection con = new SQLiteConnection(customfiledb))
+            {
+                con.Open();
+                String strQuery = "DELETE FROM CustomizedPassages WHERE srno = @srno;";
+                using (SQLiteCommand cmd = new SQLiteCommand(strQuery, con))
+                {
+                    cmd.Parameters.AddWithValue("@srno", srno);
+                    cmd.ExecuteNonQuery();
+                }
+                con.Close();
+            }
         }
 
         /// <summary>
@@ -142,11 +153,13 @@ namespace SolreNex
 
             DataSet ds = new DataSet();
 
-            SQLiteConnection con = new SQLiteConnection(examfiledb);
-            con.Open();
-            SQLiteDataAdapter adapt = new SQLiteDataAdapter(strQuery, con);
-            adapt.Fill(ds);
-            con.Close();
+            using (SQLiteConnection con = new SQLiteConnection(examfiledb))
+            {
+                con.Open();
+                SQLiteDataAdapter adapt = new SQLiteDataAdapter(strQuery, con);
+                adapt.Fill(ds);
+                con.Close();
+            }
 
             // An empty passage table yields a table with no rows.
             return ds.Tables[0];
