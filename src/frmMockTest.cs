@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Media;
+using System.Net;
 
 
 namespace SolreNex
@@ -511,7 +512,7 @@ namespace SolreNex
 
                         if (sourceTextList[i] == typedTextList[l])
                         {
-                            FormattedTypedText = FormattedTypedText + "<span style=color:green>" + typedTextList[l] + "&nbsp; </span>";
+                            FormattedTypedText = FormattedTypedText + "<span style=color:green>" + WebUtility.HtmlEncode(typedTextList[l]) + "&nbsp; </span>";
                             if (tmpCorrectWords != "")
                                 tmpCorrectWords = tmpCorrectWords + ", ";
                             tmpCorrectWords = tmpCorrectWords + typedTextList[l];
@@ -729,7 +730,7 @@ namespace SolreNex
             // marked-up text and as a blank in the word list.
             if (IncorrectWord == "")
                 IncorrectWord = "_";
-            FormattedTypedText = FormattedTypedText + "<span style=color:red><s>" + IncorrectWord + "</s>&nbsp; </span>";
+            FormattedTypedText = FormattedTypedText + "<span style=color:red><s>" + WebUtility.HtmlEncode(IncorrectWord) + "</s>&nbsp; </span>";
             if (IncorrectWord == "_")
                 IncorrectWord = " ";
             tmpWrongTypedWord = tmpWrongTypedWord + "'" + IncorrectWord + "'";
@@ -742,7 +743,7 @@ namespace SolreNex
             // An empty added word is shown as "-".
             if (AddedWord == "")
                 AddedWord = "-";
-            FormattedTypedText = FormattedTypedText + "<span style=color:red><u>" + AddedWord + "</u>&nbsp; </span>";
+            FormattedTypedText = FormattedTypedText + "<span style=color:red><u>" + WebUtility.HtmlEncode(AddedWord) + "</u>&nbsp; </span>";
             if (AddedWord == "_")
                 AddedWord = " ";
             tmpAddedWord = tmpAddedWord + "'" + AddedWord + "'";

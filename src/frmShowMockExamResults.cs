@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Net;
 using System.Diagnostics;
 
 namespace SolreNex
@@ -266,7 +267,7 @@ namespace SolreNex
             {
                 firstBracket = secondBracket = "";
             }
-            resultTextHTML = resultTextHTML + "&nbsp;-&nbsp;Wrong Typed: " + totalWrongs.ToString() + firstBracket + Constants.mockTypedIncorrectWords + secondBracket + "<br />";
+            resultTextHTML = resultTextHTML + "&nbsp;-&nbsp;Wrong Typed: " + totalWrongs.ToString() + firstBracket + WebUtility.HtmlEncode(Constants.mockTypedIncorrectWords) + secondBracket + "<br />";
 
             resultText = resultText + "   Missed Word(s): " + Constants.mockMissedWords + " \n";
             firstBracket = " (";
@@ -284,7 +285,7 @@ namespace SolreNex
             {
                 firstBracket = secondBracket = "";
             }
-            resultTextHTML = resultTextHTML + "&nbsp;-&nbsp;Added Word(s): " + Constants.mockAddedWords + firstBracket + Constants.mockTypedAddedWords + secondBracket + "<br />";
+            resultTextHTML = resultTextHTML + "&nbsp;-&nbsp;Added Word(s): " + Constants.mockAddedWords + firstBracket + WebUtility.HtmlEncode(Constants.mockTypedAddedWords) + secondBracket + "<br />";
 
             resultText = resultText + "Total Keystrokes Per Minute: " + Constants.mockKeyStrokesPerMinute + " \n";
             resultTextHTML = resultTextHTML + "Total Keystrokes Per Minute: " + Constants.mockKeyStrokesPerMinute + "<br />";
