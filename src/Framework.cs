@@ -27,27 +27,27 @@ namespace SolreNex
             switch (strCurrentMode)
             {
                 // Get English Passages
-                case "ep":
+                case Constants.EnglishPassage:
                     strQuery = "select * from EnglishPassages " + strWhereCondition + ";";
                     break;
 
                 // Get English Lessons
-                case "el":
+                case Constants.EnglishLesson:
                     strQuery = "select * from EnglishLessons " + strWhereCondition + ";";
                     break;
 
                 // Get Marathi Passages
-                case "mp":
+                case Constants.MarathiPassage:
                     strQuery = "select * from MarathiPassages " + strWhereCondition + ";";
                     break;
 
                 // Get Marathi Lessons
-                case "ml":
+                case Constants.MarathiLesson:
                     strQuery = "select * from MarathiLessons " + strWhereCondition + ";";
                     break;
 
                 // Get Customized Passages
-                case "cm":
+                case Constants.Customized:
                     strQuery = "select * from CustomizedPassages " + strWhereCondition + ";";
                     break;
 
@@ -59,7 +59,7 @@ namespace SolreNex
             SQLiteConnection con;
 
             // Customized passages live in their own database; every other mode reads the main one.
-            if (strCurrentMode == "cm")
+            if (strCurrentMode == Constants.Customized)
             {
                 con = new SQLiteConnection(customfiledb);
             }
@@ -141,7 +141,7 @@ namespace SolreNex
         {
             String strQuery = "";
 
-            if (SelectedLanguage == "Marathi")
+            if (SelectedLanguage == Constants.mockLanguageMarathi)
             {
                 // One random row each call, so repeated mock tests can repeat a passage.
                 strQuery = "SELECT * from MarathiPassages ORDER BY RANDOM() LIMIT 1;";

@@ -435,21 +435,21 @@ namespace SolreNex
                 int threshold = 10;
                 int passValue = 0;
 
-                if (Constants.mockExamLanguage == "English")
+                if (Constants.mockExamLanguage == Constants.mockLanguageEnglish)
                 {
-                    threshold = 2000;
-                    if (Constants.mockCandidateCategory == "Open Category")
-                        passValue = 93;
+                    threshold = Constants.mockEnglishKeystrokesTotal;
+                    if (Constants.mockCandidateCategory == Constants.mockOpenCategory)
+                        passValue = Constants.mockOpenCategoryPassingPercentage;
                     else
-                        passValue = 90;
+                        passValue = Constants.mockReservedCategoryPassingPercentage;
                 }
                 else
                 {
-                    threshold = 1500;
-                    if (Constants.mockCandidateCategory == "Open Category")
-                        passValue = 93;
+                    threshold = Constants.mockMarathiKeystrokesTotal;
+                    if (Constants.mockCandidateCategory == Constants.mockOpenCategory)
+                        passValue = Constants.mockOpenCategoryPassingPercentage;
                     else
-                        passValue = 90;
+                        passValue = Constants.mockReservedCategoryPassingPercentage;
                 }
 
                 intSourceWordCount = txtSource.Text.Split(' ').Count() - 0;
@@ -677,10 +677,10 @@ namespace SolreNex
                 // The comparison is strict, so an accuracy exactly equal to the pass mark fails.
                 if (decAccuracyA > passValue)
                 {
-                    Constants.mockResult = "Pass";
+                    Constants.mockResult = Constants.mockPass;
                 }
                 else
-                    Constants.mockResult = "Fail";
+                    Constants.mockResult = Constants.mockFail;
 
                 if (intTotalSeconds > 0)
                 {

@@ -312,7 +312,7 @@ namespace SolreNex
 
             // Only an exact, case-sensitive "Pass" shows the pass mark; any other value, null
             // included, shows Fail.
-            if (Constants.mockResult == "Pass")
+            if (Constants.mockResult == Constants.mockPass)
             {
                 lblFail.Visible = false;
                 lblPass.Visible = true;
@@ -339,9 +339,9 @@ namespace SolreNex
             // where the error surfaces.
             try
             {
-                if (!Directory.Exists("Reports"))
+                if (!Directory.Exists(Constants.mockReportDirectory))
                 {
-                    Directory.CreateDirectory("Reports");
+                    Directory.CreateDirectory(Constants.mockReportDirectory);
                 }
             }
             catch (Exception)
@@ -355,7 +355,7 @@ namespace SolreNex
             string openTag = "";
             string closeTag = "</b></span>";
 
-            if (Constants.mockResult == "Pass")
+            if (Constants.mockResult == Constants.mockPass)
             {
                 openTag = "<span style=color:green><b>";
             }
@@ -366,7 +366,7 @@ namespace SolreNex
 
             // Relative to the process's current directory, which may differ from the folder the
             // program runs from.
-            string path = System.IO.Path.Combine(Directory.GetCurrentDirectory(), "Reports");
+            string path = System.IO.Path.Combine(Directory.GetCurrentDirectory(), Constants.mockReportDirectory);
             string fileName = "";
 
             // The exam ID becomes part of the file name, so a character not allowed in file names
