@@ -157,15 +157,15 @@ namespace SolreNex
             decimal decWPM = 0;
             if (intTotalSeconds > 0)
             {
-                decCPM = ((decimal)(txtTyping.Text.Length) * (decimal)60) / (decimal)intTotalSeconds;
-                decWPM = decCPM / (decimal)5;
+                decCPM = (decimal)txtTyping.Text.Length * 60 / intTotalSeconds;
+                decWPM = decCPM / 5;
             }
 
             Constants.TotalKeystrokes = txtTyping.Text.Length.ToString();
             Constants.NumberOfWordsTyped = typedWordList.Length.ToString();
             Constants.CorrectWords = numberOfCorrectWords.ToString();
             Constants.InCorrectWords = (typedWordList.Length - numberOfCorrectWords).ToString();
-            Constants.AccuracyPercentage = Math.Round((decimal)numberOfCorrectWords * (decimal)100 / (decimal)typedWordList.Length, 2).ToString();
+            Constants.AccuracyPercentage = Math.Round((decimal)numberOfCorrectWords * 100 / typedWordList.Length, 2).ToString();
             Constants.KeyStrokesPerMinute = Math.Round(decCPM, 0).ToString();
             Constants.WordsPerMinute = Math.Round(decWPM, 0).ToString();
         }

@@ -90,8 +90,8 @@ namespace SolreNex
                 CurrentMinuteValue = 10;
                 CurrentSecondValue = 0;
                 lblMinutes.Text = CurrentMinuteValue.ToString().PadLeft(2, '0') + ":" + CurrentSecondValue.ToString().PadLeft(2, '0');
-                intSourceWordCount = txtSource.Text.Split(' ').Count() - 0;
-                intTypedWordCount = txtTyping.Text.Split(' ').Count() - 0;
+                intSourceWordCount = txtSource.Text.Split(' ').Count();
+                intTypedWordCount = txtTyping.Text.Split(' ').Count();
             }
             catch (Exception)
             {
@@ -247,7 +247,7 @@ namespace SolreNex
                         // points one past it.
                         typedWordList = txtTyping.Text.Split(' ');
                         currentWordIndex = typedWordList.Length - 1;
-                        nextWordIndex = typedWordList.Length - 0;
+                        nextWordIndex = typedWordList.Length;
                         compareAndColorTheWords();
                     }
                 }
@@ -389,8 +389,8 @@ namespace SolreNex
                     Constants.mockTimeTaken = t.Minutes.ToString() + " minute(s) " + t.Seconds.ToString() + " second(s) ";
                 else
                     Constants.mockTimeTaken = "Less than a second! ";
-                Constants.mockSourceText = txtSource.Text.ToString();
-                Constants.mockTypedText = txtTyping.Text.ToString();
+                Constants.mockSourceText = txtSource.Text;
+                Constants.mockTypedText = txtTyping.Text;
 
                 
                 // This must run before ResetForm, because ResetForm zeroes intTotalSeconds and the
@@ -452,10 +452,10 @@ namespace SolreNex
                         passValue = Constants.mockReservedCategoryPassingPercentage;
                 }
 
-                intSourceWordCount = txtSource.Text.Split(' ').Count() - 0;
+                intSourceWordCount = txtSource.Text.Split(' ').Count();
                 // The typed text is trimmed so that a trailing space does not add an empty last
                 // word. The source is split untrimmed.
-                intTypedWordCount = txtTyping.Text.Trim().Split(' ').Count() - 0;
+                intTypedWordCount = txtTyping.Text.Trim().Split(' ').Count();
 
                 string[] sourceTextList = txtSource.Text.Split(' ');
                 string[] typedTextList = txtTyping.Text.Trim().Split(' ');
@@ -670,7 +670,7 @@ namespace SolreNex
                 // Accuracy is correct words times 100 divided by the words up to the threshold.
                 // For example, 180 correct out of 200 words gives 90.
                 if (correctWordsTypedInThreshhold > 0)
-                    decAccuracyA = ((decimal)correctWordsTypedInThreshhold * (decimal)100) / (decimal)TotalNumberOfWordsUntilThreshold;
+                    decAccuracyA = (decimal)correctWordsTypedInThreshhold * 100 / TotalNumberOfWordsUntilThreshold;
                 else
                     decAccuracyA = 0;
 
@@ -687,15 +687,13 @@ namespace SolreNex
                     // Characters per minute is typed characters times 60 divided by elapsed
                     // seconds, and WPM is that divided by 5. For example, 1500 characters in 600 s
                     // gives 150 CPM and 30 WPM. With zero seconds both stay 0.
-                    decCPM = ((decimal)(txtTyping.Text.Length) * (decimal)60) / (decimal)intTotalSeconds;
-                    decWPM = decCPM / (decimal)5;
+                    decCPM = (decimal)txtTyping.Text.Length * 60 / intTotalSeconds;
+                    decWPM = decCPM / 5;
                 }
 
 
-                int temp0 = txtTyping.Text.Length;
-                Constants.mockTotalKeystrokes = temp0.ToString();
-                temp0 = txtTyping.Text.Trim().Split(' ').Count();
-                Constants.mockNumberOfWordsTyped = temp0.ToString();
+                Constants.mockTotalKeystrokes = txtTyping.Text.Length.ToString();
+                Constants.mockNumberOfWordsTyped = txtTyping.Text.Trim().Split(' ').Count().ToString();
                 Constants.mockInCorrectWords = InCorrectWords.ToString();
                 Constants.mockCorrectWords = numberOfCorrectWords.ToString();
                 Constants.mockKeyStrokesPerMinute = Math.Round(decCPM, 0).ToString();
@@ -707,8 +705,7 @@ namespace SolreNex
                 Constants.mockTotalKeystrokesForEvaluation = KeystrokesAtThreshholdPassKeyStrokes.ToString();
                 // Words typed for evaluation is the correct plus incorrect words at the threshold
                 // snapshot.
-                temp0 = correctWordsTypedInThreshhold + IncorrectWordsTypedInThreshhold;
-                Constants.mockTotalWordsTypedForEvaluation = temp0.ToString();
+                Constants.mockTotalWordsTypedForEvaluation = (correctWordsTypedInThreshhold + IncorrectWordsTypedInThreshhold).ToString();
                 Constants.mockTotalRequiredWordsToType = TotalNumberOfWordsUntilThreshold.ToString();
                 Constants.mockCorrectWordsForEvaluation = correctWordsTypedInThreshhold.ToString();
                 Constants.mockAccuracyPercentage = Math.Round(decAccuracyA, 2).ToString();
@@ -716,7 +713,7 @@ namespace SolreNex
 
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
         }
 

@@ -98,15 +98,13 @@ namespace SolreNex
         private DataTable ResultsAnalysisTable()
         {
             //Total Wrongs = Incorrect words - Missed Words - Added Words
-            int totalWrongs = 0;
-
             // Wrong typed is the incorrect count less missed and added words, for example 10 - 3 -
             // 2 = 5; nothing clamps a negative result, and int.Parse throws on a null or
             // non-numeric value.
-            totalWrongs = int.Parse(Constants.mockInCorrectWords) - int.Parse(Constants.mockMissedWords) - int.Parse(Constants.mockAddedWords);
+            int totalWrongs = int.Parse(Constants.mockInCorrectWords) - int.Parse(Constants.mockMissedWords) - int.Parse(Constants.mockAddedWords);
 
             //Creating table columns
-            System.Data.DataTable tblResults = new System.Data.DataTable();
+            DataTable tblResults = new DataTable();
             tblResults.Clear();
 
             // These names must match the grid columns' DataPropertyName or the cells stay empty.
@@ -182,7 +180,7 @@ namespace SolreNex
         private DataTable ResultsCalculationTable()
         {
             //Creating table columns
-            System.Data.DataTable tblResults = new System.Data.DataTable();
+            DataTable tblResults = new DataTable();
             tblResults.Clear();
 
             tblResults.Columns.Add("Attribute");
@@ -237,9 +235,7 @@ namespace SolreNex
             string resultTextCalc = "";
 
             //Total Wrongs = Incorrect words - Missed Words - Added Words
-            int totalWrongs = 0;
-
-            totalWrongs = int.Parse(Constants.mockInCorrectWords) - int.Parse(Constants.mockMissedWords) - int.Parse(Constants.mockAddedWords);
+            int totalWrongs = int.Parse(Constants.mockInCorrectWords) - int.Parse(Constants.mockMissedWords) - int.Parse(Constants.mockAddedWords);
 
             resultText = resultText + "Time Taken: " + Constants.mockTimeTaken + "\n";
             resultTextHTML = resultTextHTML + "Time Taken: " + Constants.mockTimeTaken + "<br>";
@@ -257,10 +253,8 @@ namespace SolreNex
             resultTextHTML = resultTextHTML + "Total Incorrect Words Typed: " + Constants.mockInCorrectWords + "<br />";
 
             resultText = resultText + "   Wrong Typed: " + totalWrongs.ToString() + " \n";
-            string firstBracket = "";
-            string secondBracket = "";
-            firstBracket = " (";
-            secondBracket = ")";
+            string firstBracket = " (";
+            string secondBracket = ")";
             // With a zero count the brackets are dropped so the report shows no empty "()"; for
             // example 2 wrong words gives "Wrong Typed: 2 (their list)".
             if (totalWrongs == 0)
@@ -366,12 +360,11 @@ namespace SolreNex
 
             // Relative to the process's current directory, which may differ from the folder the
             // program runs from.
-            string path = System.IO.Path.Combine(Directory.GetCurrentDirectory(), Constants.mockReportDirectory);
-            string fileName = "";
+            string path = Path.Combine(Directory.GetCurrentDirectory(), Constants.mockReportDirectory);
 
             // The exam ID becomes part of the file name, so a character not allowed in file names
             // makes the write throw, and a repeated ID overwrites the earlier report.
-            fileName = path + "\\" + Constants.mockExamID + "_Result.html";
+            string fileName = path + "\\" + Constants.mockExamID + "_Result.html";
 
             Constants.mockHTMLFileName = fileName;
 
