@@ -86,7 +86,7 @@ namespace SolreNex
         /// <summary>
         /// With isNew the srno argument is ignored and the next number is computed in SQL.
         /// </summary>
-        public void UpdateSingleRow(int srno, string passaage, bool isNew = false)
+        public void UpdateSingleRow(int srno, string passage, bool isNew = false)
         {
             using (SQLiteConnection con = new SQLiteConnection(customfiledb))
             {
@@ -106,7 +106,7 @@ namespace SolreNex
 
                 using (SQLiteCommand cmd = new SQLiteCommand(strQuery, con))
                 {
-                    cmd.Parameters.AddWithValue("@passage", passaage);
+                    cmd.Parameters.AddWithValue("@passage", passage);
                     // Only the update statement has an @srno placeholder.
                     if (!isNew)
                     {

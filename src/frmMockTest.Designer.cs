@@ -44,7 +44,7 @@ namespace SolreNex
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lblInstructions = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.wb1 = new System.Windows.Forms.WebBrowser();
+            this.wbTypedText = new System.Windows.Forms.WebBrowser();
             ((System.ComponentModel.ISupportInitialize)(this.picGARNEFENLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
@@ -207,14 +207,14 @@ namespace SolreNex
             this.label1.TabIndex = 23;
             this.label1.Text = "Read Instructions:";
             // 
-            // wb1
+            // wbTypedText
             // 
-            this.wb1.Location = new System.Drawing.Point(155, 457);
-            this.wb1.MinimumSize = new System.Drawing.Size(20, 20);
-            this.wb1.Name = "wb1";
-            this.wb1.Size = new System.Drawing.Size(906, 221);
-            this.wb1.TabIndex = 24;
-            this.wb1.Visible = false;
+            this.wbTypedText.Location = new System.Drawing.Point(155, 457);
+            this.wbTypedText.MinimumSize = new System.Drawing.Size(20, 20);
+            this.wbTypedText.Name = "wbTypedText";
+            this.wbTypedText.Size = new System.Drawing.Size(906, 221);
+            this.wbTypedText.TabIndex = 24;
+            this.wbTypedText.Visible = false;
             // 
             // frmMockTest
             // 
@@ -235,13 +235,13 @@ namespace SolreNex
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSubmit);
             this.Controls.Add(this.lblMinutes);
-            this.Controls.Add(this.wb1);
+            this.Controls.Add(this.wbTypedText);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmMockTest";
             this.Text = "Mock Test / Exam";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMockTest_FormClosed);
+            this.Load += new System.EventHandler(this.frmMockTest_Load);
             ((System.ComponentModel.ISupportInitialize)(this.picGARNEFENLogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
@@ -265,6 +265,6 @@ namespace SolreNex
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label lblInstructions;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.WebBrowser wb1;
+        private System.Windows.Forms.WebBrowser wbTypedText;
     }
 }

@@ -72,12 +72,12 @@ namespace SolreNex
             }
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmMockTest_FormClosed(object sender, FormClosedEventArgs e)
         {
             int noOfNewUsers = Program.NoOfNewUsers;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMockTest_Load(object sender, EventArgs e)
         {
             try
             {
@@ -395,23 +395,23 @@ namespace SolreNex
                 
                 // This must run before ResetForm, because ResetForm zeroes intTotalSeconds and the
                 // speed figures divide by it.
-                CalcualteAccuracy();
+                CalculateAccuracy();
 
                 
                 //Refresh the Form
                 ResetForm();
 
-                wb1.IsWebBrowserContextMenuEnabled = false;
-                wb1.AllowWebBrowserDrop = false;
-                wb1.Top = txtTyping.Top;
-                wb1.Left = txtTyping.Left;
-                wb1.Width = txtTyping.Width;
-                wb1.Height = txtTyping.Height;
+                wbTypedText.IsWebBrowserContextMenuEnabled = false;
+                wbTypedText.AllowWebBrowserDrop = false;
+                wbTypedText.Top = txtTyping.Top;
+                wbTypedText.Left = txtTyping.Left;
+                wbTypedText.Width = txtTyping.Width;
+                wbTypedText.Height = txtTyping.Height;
                 // Each scored word span ends in "&nbsp; ", and that is turned back into a plain
                 // space before display.
-                wb1.DocumentText = "<html><body style=\"font-size:28px;margin-top: 0;margin-left: 5;\" >" + FormattedTypedText.Replace("&nbsp; "," ") + "</body></html>";
-                wb1.BringToFront();
-                wb1.Visible = true;
+                wbTypedText.DocumentText = "<html><body style=\"font-size:28px;margin-top: 0;margin-left: 5;\" >" + FormattedTypedText.Replace("&nbsp; "," ") + "</body></html>";
+                wbTypedText.BringToFront();
+                wbTypedText.Visible = true;
 
                 //Show the Result
                 frmShowMockExamResults objResults = new frmShowMockExamResults(true);
@@ -424,7 +424,7 @@ namespace SolreNex
         }
 
         // Method to calcualte accuracy of typed passage
-        private void CalcualteAccuracy()
+        private void CalculateAccuracy()
 
         {
             try
@@ -464,7 +464,7 @@ namespace SolreNex
                 int KeystrokesAtThreshholdPassKeyStrokes = 0;
                 int correctWordsTypedInThreshhold = 0;
                 int IncorrectWordsTypedInThreshhold = 0;
-                int numbersoKeystrokesUntilThreshold = 0;
+                int numberOfKeystrokesUntilThreshold = 0;
                 int KeystrokesUptoThresholdMissed = 0;
                 int TotalNumberOfWordsUntilThreshold = 0;
 
@@ -475,17 +475,17 @@ namespace SolreNex
                     // plus one keystrokes per word. For example, "The cat sat" is 4 + 4 + 4 = 12
                     // keystrokes. This word count is the denominator of the accuracy.
                     TotalNumberOfWordsUntilThreshold++;
-                    numbersoKeystrokesUntilThreshold = numbersoKeystrokesUntilThreshold + sourceFormat.Length + 1;
-                    if (numbersoKeystrokesUntilThreshold >= threshold)
+                    numberOfKeystrokesUntilThreshold = numberOfKeystrokesUntilThreshold + sourceFormat.Length + 1;
+                    if (numberOfKeystrokesUntilThreshold >= threshold)
                         break;
                 }
                 // This is reused below to count source keystrokes during the comparison.
-                numbersoKeystrokesUntilThreshold = 0;
+                numberOfKeystrokesUntilThreshold = 0;
 
                 // Count of words matching upto a threshhold
-                int t = 0;
+                int firstAddedIndex = 0;
                 bool findPassThreshhold = true;
-                int l = 0;
+                int typedIndex = 0;
 
                 // Loop to carry out the validations
                 int wordToCompare = 5;
@@ -494,30 +494,30 @@ namespace SolreNex
 
                 try
                 {
-                    // i walks the source words and l walks the typed words. A match moves both on.
+                    // i walks the source words, typedIndex the typed words. A match moves both on.
                     // On a mismatch, the code first looks up to five source words ahead for the
                     // typed word, which makes the words in between missed. If that fails, it looks
                     // up to five typed words ahead for the source word, which makes the words in
                     // between added. Otherwise the typed word counts as wrong and both move on.
                     for (int i = 0; i < sourceTextList.Length; i++)
                     {
-                        int sTi = i;
-                        int tLi = l;
-                        int tLi1 = i;
-                        int tLi2 = l;
+                        int sourceAheadIndex = i;
+                        int nextTypedIndex = typedIndex;
+                        int savedSourceIndex = i;
+                        int savedTypedIndex = typedIndex;
 
                         // Scoring stops once the source index reaches the number of typed words.
                         if (i >= intTypedWordCount)
                             break;
 
-                        if (sourceTextList[i] == typedTextList[l])
+                        if (sourceTextList[i] == typedTextList[typedIndex])
                         {
-                            FormattedTypedText = FormattedTypedText + "<span style=color:green>" + WebUtility.HtmlEncode(typedTextList[l]) + "&nbsp; </span>";
+                            FormattedTypedText = FormattedTypedText + "<span style=color:green>" + WebUtility.HtmlEncode(typedTextList[typedIndex]) + "&nbsp; </span>";
                             if (tmpCorrectWords != "")
                                 tmpCorrectWords = tmpCorrectWords + ", ";
-                            tmpCorrectWords = tmpCorrectWords + typedTextList[l];
+                            tmpCorrectWords = tmpCorrectWords + typedTextList[typedIndex];
                             numberOfCorrectWords++;
-                            tLi++;
+                            nextTypedIndex++;
                         }
                         else
                         {
@@ -528,26 +528,26 @@ namespace SolreNex
                             for (int u1 = 1; u1 <= allowedMaximumThreshHold; u1++)
                             {
                                 if (isIterateTillWordFound) break;
-                                sTi += 1;
-                                if (sTi < sourceTextList.Length)
+                                sourceAheadIndex += 1;
+                                if (sourceAheadIndex < sourceTextList.Length)
                                 {
-                                    if (sourceTextList[sTi] == typedTextList[l])
+                                    if (sourceTextList[sourceAheadIndex] == typedTextList[typedIndex])
                                     {
                                         isIterateTillWordFound = true;
 
-                                        for (int jj = tLi1; jj < sTi; jj++)
+                                        for (int jj = savedSourceIndex; jj < sourceAheadIndex; jj++)
                                         {
                                             // Each skipped source word is counted both as
                                             // incorrect and as missed.
                                             InCorrectWords++;
-                                            UpdateMissedWordFount(sourceTextList[jj]);
+                                            UpdateMissedWord(sourceTextList[jj]);
                                         }
                                         // The loop's i++ then lands on the matching source word.
                                         // The typed index stays put, so the same typed word is
                                         // compared with it on the next pass.
-                                        i = sTi - 1;
+                                        i = sourceAheadIndex - 1;
 
-                                        tLi = tLi2;
+                                        nextTypedIndex = savedTypedIndex;
                                         break;
                                     }
                                 }
@@ -555,35 +555,35 @@ namespace SolreNex
                                 {
                                     // The source ran out during the look-ahead, so the indexes go
                                     // back to where they were and the typed look-ahead is tried.
-                                    sTi = tLi1;
-                                    tLi = tLi2;
+                                    sourceAheadIndex = savedSourceIndex;
+                                    nextTypedIndex = savedTypedIndex;
                                     break;
                                 }
                             }
 
                             if (!isIterateTillWordFound)
                             {
-                                t = l;
+                                firstAddedIndex = typedIndex;
                                 for (int u1 = 1; u1 <= wordToCompare; u1++)
                                 {
                                     if (isIterateTypedTillWordFound) break;
-                                    tLi += 1;
-                                    if (tLi < typedTextList.Length)
+                                    nextTypedIndex += 1;
+                                    if (nextTypedIndex < typedTextList.Length)
                                     {
-                                        if (sourceTextList[i] == typedTextList[tLi])
+                                        if (sourceTextList[i] == typedTextList[nextTypedIndex])
                                         {
                                             isIterateTypedTillWordFound = true;
-                                            for (int jj = t; jj < tLi; jj++)
+                                            for (int jj = firstAddedIndex; jj < nextTypedIndex; jj++)
                                             {
                                                 // Each skipped typed word is counted both as
                                                 // incorrect and as added.
                                                 InCorrectWords++;
-                                                UpdateAddedWordFount(typedTextList[jj]);
+                                                UpdateAddedWord(typedTextList[jj]);
                                             }
                                             // This keeps the same source word for the next pass,
-                                            // now compared with the typed word found at tLi. When
-                                            // i is 0 it becomes -1, which the check below allows
-                                            // for.
+                                            // now compared with the typed word found at
+                                            // nextTypedIndex. When i is 0 it becomes -1, which the
+                                            // check below allows for.
                                             i = i - 1;
                                             break;
                                         }
@@ -592,7 +592,7 @@ namespace SolreNex
                                     {
                                         // The typed text ran out during the look-ahead, so the
                                         // typed index moves on by one word.
-                                        tLi = tLi2 + 1;
+                                        nextTypedIndex = savedTypedIndex + 1;
                                         break;
                                     }
                                 }
@@ -600,30 +600,30 @@ namespace SolreNex
 
                             if ((!isIterateTillWordFound) && (!isIterateTypedTillWordFound))
                             {
-                                UpdateIncorrectTypedWord(typedTextList[l]);
-                                sTi = tLi1;
-                                tLi = tLi2 + 1;
+                                UpdateIncorrectTypedWord(typedTextList[typedIndex]);
+                                sourceAheadIndex = savedSourceIndex;
+                                nextTypedIndex = savedTypedIndex + 1;
                                 InCorrectWords++;
                             }
                         }
 
                         // The guard is needed because i can be -1 here after the added-word step.
                         if (i >= 0)
-                            numbersoKeystrokesUntilThreshold = numbersoKeystrokesUntilThreshold + sourceTextList[i].Length + 1;
+                            numberOfKeystrokesUntilThreshold = numberOfKeystrokesUntilThreshold + sourceTextList[i].Length + 1;
 
                         // When missed words were reported, the typed word is compared again on the
                         // next pass, so its keystrokes are left out this time to avoid counting
                         // them twice.
                         if (!FoundMissedWord)
                         {
-                            KeystrokesUptoThresholdMissed = KeystrokesUptoThresholdMissed + typedTextList[l].Length + 1;
+                            KeystrokesUptoThresholdMissed = KeystrokesUptoThresholdMissed + typedTextList[typedIndex].Length + 1;
                         }
 
                         // Records the counts once, at the first point where the source keystrokes
                         // covered reach the threshold.
                         if (findPassThreshhold)
                         {
-                            if (numbersoKeystrokesUntilThreshold >= threshold)
+                            if (numberOfKeystrokesUntilThreshold >= threshold)
                             {
                                 findPassThreshhold = false;
                                 correctWordsTypedInThreshhold = numberOfCorrectWords;
@@ -634,9 +634,9 @@ namespace SolreNex
                         FoundMissedWord = false;
                         // Stops when the typed words are used up. Otherwise the typed index moves
                         // to wherever the step above left it.
-                        if (tLi >= typedTextList.Length)
+                        if (nextTypedIndex >= typedTextList.Length)
                             break;
-                        l = tLi;
+                        typedIndex = nextTypedIndex;
                     }
                 }
 
@@ -733,7 +733,7 @@ namespace SolreNex
             tmpWrongTypedWord = tmpWrongTypedWord + "'" + IncorrectWord + "'";
         }
 
-        void UpdateAddedWordFount(string AddedWord)
+        void UpdateAddedWord(string AddedWord)
         {
             if (tmpAddedWord != "")
                 tmpAddedWord = tmpAddedWord + ", ";
@@ -747,13 +747,13 @@ namespace SolreNex
             AddedWords++;
         }
 
-        void UpdateMissedWordFount(string WordFound)
+        void UpdateMissedWord(string WordFound)
         {
             if (tmpMissedWord != "")
                 tmpMissedWord = tmpMissedWord + ", ";
             tmpMissedWord = tmpMissedWord + "'" + WordFound + "'";
             FormattedTypedText = FormattedTypedText + "<span style=color:gray><u>" + WordFound + "</u>&nbsp; </span>";
-            // CalcualteAccuracy reads this flag to skip the typed word's keystrokes for this pass.
+            // CalculateAccuracy reads this flag to skip the typed word's keystrokes for this pass.
             FoundMissedWord = true;
             MissedWords++;
         }

@@ -234,7 +234,7 @@ namespace SolreNex
             this.MinimizeBox = false;
             this.Name = "frmShowMockExamResults";
             this.Text = "GARNEFEN Typing Pratice Tool - Results";
-            this.Load += new System.EventHandler(this.frmShowResults_Load);
+            this.Load += new System.EventHandler(this.frmShowMockExamResults_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DGViewResults)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGViewCalculation)).EndInit();
             this.ResumeLayout(false);

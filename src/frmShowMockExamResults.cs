@@ -41,7 +41,7 @@ namespace SolreNex
             Close();
         }
 
-        private void frmShowResults_Load(object sender, EventArgs e)
+        private void frmShowMockExamResults_Load(object sender, EventArgs e)
         {
             // ShowResultOld must run even though its labels are hidden, because it stores the HTML
             // and calculation text in Constants that GenerateHTML later reads, and it sets the
